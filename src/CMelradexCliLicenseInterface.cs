@@ -1,0 +1,99 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+
+namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
+{
+	public partial class CMelradexCliLicenseInterface : IDisposable
+	{
+		private unsafe CMelradexLicenseInterface* m_unmanagedInterface;
+
+		public unsafe CMelradexCliLicenseInterface()
+		{
+			CMelradexLicenseInterface* unmanagedInterface = (CMelradexLicenseInterface*)(void*)FormsWinMain.@new(12u);
+			bool pending = false;
+			try
+			{
+				CMelradexLicenseInterface* result;
+				// A failed allocation leaves the field null, and every public method then returns
+				// false without calling native code.
+				if (unmanagedInterface != null)
+				{
+					*(int*)((long)unmanagedInterface + 4L) = 0;
+					*(int*)((long)unmanagedInterface + 8L) = 0;
+					result = CMelradexLicenseInterface.__CliCreate(unmanagedInterface);
+					pending = true;
+				}
+				else
+				{
+					result = null;
+					pending = true;
+				}
+				m_unmanagedInterface = result;
+			}
+			finally
+			{
+				// Only reached with pending still false when __CliCreate throws, so the 12-byte
+				// block is freed instead of leaked.
+				if (!pending)
+				{
+					FormsWinMain.delete(unmanagedInterface);
+				}
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool ShowLicenseWizard(IntPtr parent)
+		{
+			if (unchecked((IntPtr)m_unmanagedInterface) == IntPtr.Zero)
+			{
+				return false;
+			}
+			// The native call returns an int, and any nonzero value counts as success.
+			return CMelradexLicenseInterface.ShowLicenseWizard(m_unmanagedInterface, (HWND__*)(void*)parent) != 0;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool RequestForLicense()
+		{
+			CMelradexLicenseInterface* unmanagedInterface = m_unmanagedInterface;
+			if (unchecked((IntPtr)unmanagedInterface) == IntPtr.Zero)
+			{
+				return false;
+			}
+			return CMelradexLicenseInterface.RequestLicense(unmanagedInterface) != 0;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool UnlockLicense()
+		{
+			CMelradexLicenseInterface* unmanagedInterface = m_unmanagedInterface;
+			if (unchecked((IntPtr)unmanagedInterface) == IntPtr.Zero)
+			{
+				return false;
+			}
+			return CMelradexLicenseInterface.UnlockLicense(unmanagedInterface) != 0;
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				__dtor_();
+				return;
+			}
+			__finalize_();
+		}
+
+		public void Dispose()
+		{
+			Dispose(A_0: true);
+			// Runs after the true path of Dispose so the finalizer never runs for this object.
+			GC.SuppressFinalize(this);
+		}
+	}
+}
