@@ -95,5 +95,21 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 			// Runs after the true path of Dispose so the finalizer never runs for this object.
 			GC.SuppressFinalize(this);
 		}
+
+		private unsafe void __finalize_()
+		{
+			FormsWinMain.delete(m_unmanagedInterface);
+			m_unmanagedInterface = null;
+		}
+
+		private void __dtor_()
+		{
+			__finalize_();
+		}
+
+		~CMelradexCliLicenseInterface()
+		{
+			Dispose(A_0: false);
+		}
 	}
 }
