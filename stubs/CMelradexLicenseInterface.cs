@@ -1,5 +1,5 @@
 // Stand-in for the native licence interface and the licence server behind it, which cannot be had.
-// The licence server always refuses: each call returns 0.
+// The licence server always refuses: every call but __CliCreate returns 0.
 namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 {
 	internal struct HWND__
