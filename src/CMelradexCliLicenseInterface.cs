@@ -79,9 +79,9 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				__dtor_();
 				return;
@@ -91,7 +91,7 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 
 		public void Dispose()
 		{
-			Dispose(A_0: true);
+			Dispose(disposing: true);
 			// Runs after the true path of Dispose so the finalizer never runs for this object.
 			GC.SuppressFinalize(this);
 		}
@@ -109,7 +109,7 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 
 		~CMelradexCliLicenseInterface()
 		{
-			Dispose(A_0: false);
+			Dispose(disposing: false);
 		}
 	}
 }
