@@ -48,7 +48,7 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool ShowLicenseWizard(IntPtr parent)
 		{
-			if (unchecked((IntPtr)m_unmanagedInterface) == IntPtr.Zero)
+			if (m_unmanagedInterface == null)
 			{
 				return false;
 			}
@@ -60,7 +60,7 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 		public unsafe bool RequestForLicense()
 		{
 			CMelradexLicenseInterface* unmanagedInterface = m_unmanagedInterface;
-			if (unchecked((IntPtr)unmanagedInterface) == IntPtr.Zero)
+			if (unmanagedInterface == null)
 			{
 				return false;
 			}
@@ -71,7 +71,7 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 		public unsafe bool UnlockLicense()
 		{
 			CMelradexLicenseInterface* unmanagedInterface = m_unmanagedInterface;
-			if (unchecked((IntPtr)unmanagedInterface) == IntPtr.Zero)
+			if (unmanagedInterface == null)
 			{
 				return false;
 			}
