@@ -13,7 +13,7 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 
 		public unsafe CMelradexCliLicenseInterface()
 		{
-			CMelradexLicenseInterface* unmanagedInterface = (CMelradexLicenseInterface*)(void*)FormsWinMain.@new(12u);
+			CMelradexLicenseInterface* unmanagedInterface = (CMelradexLicenseInterface*)FormsWinMain.@new(12u);
 			bool pending = false;
 			try
 			{
@@ -22,8 +22,8 @@ namespace Melradex.Software.Shared.Cad.Tools.LicenseInterface
 				// false without calling native code.
 				if (unmanagedInterface != null)
 				{
-					*(int*)((long)unmanagedInterface + 4L) = 0;
-					*(int*)((long)unmanagedInterface + 8L) = 0;
+					((int*)unmanagedInterface)[1] = 0;
+					((int*)unmanagedInterface)[2] = 0;
 					result = CMelradexLicenseInterface.__CliCreate(unmanagedInterface);
 					pending = true;
 				}
